@@ -555,7 +555,7 @@ namespace SongLister
             string WhichMonitor = "";
             int MonitorHt = 0;
 
-            if (Screen.FromControl(this).ToString().IndexOf("Primary=True") >= 0)
+            if (Screen.FromControl(this).Primary)
             {
                 WhichMonitor = "Primary";
             }
@@ -640,43 +640,43 @@ namespace SongLister
             #region Read Webiste Data
 
             string[,] AryWebData01 = GetSongsMulti("https://laughlovesing.com/index.php?p=love2&page=", "MP3 Uploads");
-            if (AryWebData01[0, 0] != null)
+            if (AryWebData01.GetLength(0) > 0)
             {
                 DocCnt = DocCnt + AryWebData01.GetLength(0);
             }
 
             string[,] AryWebData07 = GetSongsMulti("https://laughlovesing.com/index.php?p=music&page=", "Recordings");
-            if (AryWebData07[0, 0] != null)
+            if (AryWebData07.GetLength(0) > 0)
             {
                 DocCnt = DocCnt + AryWebData07.GetLength(0);
             }
 
             string[,] AryWebData06 = GetVideos("https://laughlovesing.com/index.php?p=videos&page=", "Videos");
-            if (AryWebData06[0, 0] != null)
+            if (AryWebData06.GetLength(0) > 0)
             {
                 DocCnt = DocCnt + AryWebData06.GetLength(0);
             }
 
             string[,] AryWebData08 = GetSongsSingle("https://laughlovesing.com/index.php?p=OpenDuets", "Open Duets");
-            if (AryWebData08[0, 0] != null)
+            if (AryWebData08.GetLength(0) > 0)
             {
                 DocCnt = DocCnt + AryWebData08.GetLength(0);
             }
 
             string[,] AryWebData02 = GetSongsSingle("https://laughlovesing.com/index.php?p=origmusic", "Originals");
-            if (AryWebData02[0, 0] != null)
+            if (AryWebData02.GetLength(0) > 0)
             {
                 DocCnt = DocCnt + AryWebData02.GetLength(0);
             }
 
             string[,] AryWebData03 = GetInstrumentals("https://laughlovesing.com/index.php?p=Instrumentals", "Instrumentals");
-            if (AryWebData03[0, 0] != null)
+            if (AryWebData03.GetLength(0) > 0)
             {
                 DocCnt = DocCnt + AryWebData03.GetLength(0);
             }
 
             string[,] AryWebData04 = GetHowToVideos("https://laughlovesing.com/index.php?p=how", "How-To Videos");
-            if (AryWebData04[0, 0] != null)
+            if (AryWebData04.GetLength(0) > 0)
             {
                 DocCnt = DocCnt + AryWebData04.GetLength(0);
             }
@@ -685,7 +685,7 @@ namespace SongLister
             DocCnt = 0;
             int j = 0;
 
-            if (AryWebData01[0, 0] != null)
+            if (AryWebData01.GetLength(0) > 0)
             {
                 j = AryWebData01.GetLength(0);
                 for (int i = 0; i < j; i++)
@@ -702,7 +702,7 @@ namespace SongLister
                 }
             }
 
-            if (AryWebData07[0, 0] != null)
+            if (AryWebData07.GetLength(0) > 0)
             {
                 j = AryWebData07.GetLength(0);
                 for (int i = 0; i < j; i++)
@@ -719,7 +719,7 @@ namespace SongLister
                 }
             }
 
-            if (AryWebData06[0, 0] != null)
+            if (AryWebData06.GetLength(0) > 0)
             {
                 j = AryWebData06.GetLength(0);
                 for (int i = 0; i < j; i++)
@@ -736,7 +736,7 @@ namespace SongLister
                 }
             }
 
-            if (AryWebData08[0, 0] != null)
+            if (AryWebData08.GetLength(0) > 0)
             {
                 j = AryWebData08.GetLength(0);
                 for (int i = 0; i < j; i++)
@@ -753,7 +753,7 @@ namespace SongLister
                 }
             }
 
-            if (AryWebData02[0, 0] != null)
+            if (AryWebData02.GetLength(0) > 0)
             {
                 j = AryWebData02.GetLength(0);
                 for (int i = 0; i < j; i++)
@@ -770,7 +770,7 @@ namespace SongLister
                 }
             }
 
-            if (AryWebData03[0, 0] != null)
+            if (AryWebData03.GetLength(0) > 0)
             {
                 j = AryWebData03.GetLength(0);
                 for (int i = 0; i < j; i++)
@@ -787,7 +787,7 @@ namespace SongLister
                 }
             }
 
-            if (AryWebData04[0, 0] != null)
+            if (AryWebData04.GetLength(0) > 0)
             {
                 j = AryWebData04.GetLength(0);
                 for (int i = 0; i < j; i++)
@@ -811,6 +811,7 @@ namespace SongLister
 
             FilterList(AryWebDataRet);
 
+            ObjLstBkup.Clear();
             UpdateObjLstBkup(AryWebDataRet);
             #endregion
 
@@ -921,7 +922,7 @@ namespace SongLister
                     i1 = SongInfor.IndexOf(Find03);
                     TmpDate = SongInfor.Substring(0, i1);
 
-                    if (TmpDate.IndexOf(" hrs ago") == -1 && TmpDate.IndexOf(" min ago") == -1 && TmpDate.IndexOf(" mins ago") == -1)
+                    if (TmpDate.IndexOf(" hr ago") == -1 && TmpDate.IndexOf(" hrs ago") == -1 && TmpDate.IndexOf(" min ago") == -1 && TmpDate.IndexOf(" mins ago") == -1)
                     {
                         TmpMytDate = Convert.ToDateTime(TmpDate.Substring(0, 3) + " 01, 1900 00:00:01 AM").Month.ToString();
                         TmpDate = TmpDate.Substring(4, TmpDate.Length - 4);
@@ -1096,7 +1097,7 @@ namespace SongLister
                     i1 = SongInfor.IndexOf(Find03);
                     TmpDate = SongInfor.Substring(0, i1);
 
-                    if (TmpDate.IndexOf(" hrs ago") == -1 && TmpDate.IndexOf(" min ago") == -1 && TmpDate.IndexOf(" mins ago") == -1)
+                    if (TmpDate.IndexOf(" hr ago") == -1 && TmpDate.IndexOf(" hrs ago") == -1 && TmpDate.IndexOf(" min ago") == -1 && TmpDate.IndexOf(" mins ago") == -1)
                     {
                         TmpMytDate = Convert.ToDateTime(TmpDate.Substring(0, 3) + " 01, 1900 00:00:01 AM").Month.ToString();
                         TmpDate = TmpDate.Substring(4, TmpDate.Length - 4);
@@ -1382,7 +1383,7 @@ namespace SongLister
                     i1 = SongInfor.IndexOf(Find03);
                     TmpDate = SongInfor.Substring(0, i1);
 
-                    if (TmpDate.IndexOf(" hrs ago") == -1 && TmpDate.IndexOf(" min ago") == -1 && TmpDate.IndexOf(" mins ago") == -1)
+                    if (TmpDate.IndexOf(" hr ago") == -1 && TmpDate.IndexOf(" hrs ago") == -1 && TmpDate.IndexOf(" min ago") == -1 && TmpDate.IndexOf(" mins ago") == -1)
                     {
                         TmpMytDate = Convert.ToDateTime(TmpDate.Substring(0, 3) + " 01, 1900 00:00:01 AM").Month.ToString();
                         TmpDate = TmpDate.Substring(4, TmpDate.Length - 4);
@@ -1563,7 +1564,7 @@ namespace SongLister
                     TmpDate = SongInfor.Substring(0, i1);
                     SongInfor = SongInfor.Substring(i1, SongInfor.Length - i1);
 
-                    if (TmpDate.IndexOf(" hrs ago") == -1 && TmpDate.IndexOf(" min ago") == -1 && TmpDate.IndexOf(" mins ago") == -1)
+                    if (TmpDate.IndexOf(" hr ago") == -1 && TmpDate.IndexOf(" hrs ago") == -1 && TmpDate.IndexOf(" min ago") == -1 && TmpDate.IndexOf(" mins ago") == -1)
                     {
                         TmpMytDate = Convert.ToDateTime(TmpDate.Substring(0, 3) + " 01, 1900 00:00:01 AM").Month.ToString();
                         TmpDate = TmpDate.Substring(4, TmpDate.Length - 4);
@@ -1767,6 +1768,11 @@ namespace SongLister
         {
             string ReturnStr = "Failed Web Data Retrieval";
             WebClient wcMyWeb = new WebClient();
+            string SiteSetting = Environment.GetEnvironmentVariable("SONGLISTER_SITE");
+            if (SiteSetting != null && SiteSetting != "")
+            {
+                WebLink = WebLink.Replace("https://laughlovesing.com", SiteSetting);
+            }
             try
             {
                 ReturnStr = wcMyWeb.DownloadString(WebLink);
