@@ -29,6 +29,7 @@ namespace SongLister
         public int TmpSongSortWidth;
 
         public bool ChangesMade;
+        public bool WebDataFailed;
         public bool ScrnMove;
         public bool ScrnSizeChange;
 
@@ -491,7 +492,7 @@ namespace SongLister
             SingerSinger.Width = SongSinger.Width;
             SingerDate.Width = SongDate.Width;
             SingerLink.Width = SongLink.Width;
-            SingerSort.Width = SingerSort.Width;
+            SingerSort.Width = SongSort.Width;
             OLVSingerList.Width = OLVSongList.Width;
 
             TmpSongSelectionWidth = SongSelection.Width;
@@ -636,6 +637,7 @@ namespace SongLister
         private void UpdateLists()
         {
             int DocCnt = 0;
+            WebDataFailed = false;
 
             #region Read Webiste Data
 
@@ -806,6 +808,12 @@ namespace SongLister
 
 
             #endregion
+
+            // Keep the last list when a page could not be read
+            if (WebDataFailed == true)
+            {
+                return;
+            }
 
             #region Filter and Build up the ObkLstBkup List
 
@@ -1045,7 +1053,7 @@ namespace SongLister
                 LinksData = GetWebData(SongPath);
                 if (LinksData.IndexOf("Next") >= 0)
                 {
-                    Pager = true;
+                    Pager = false; // One page only: reading it again would never end
                 }
                 else
                 {
@@ -1505,7 +1513,7 @@ namespace SongLister
                 LinksData = GetWebData(SongPath);
                 if (LinksData.IndexOf("Next") >= 0)
                 {
-                    Pager = true;
+                    Pager = false; // One page only: reading it again would never end
                 }
                 else
                 {
@@ -1680,7 +1688,7 @@ namespace SongLister
                 LinksData = GetWebData(SongPath);
                 if (LinksData.IndexOf("Next") >= 0)
                 {
-                    Pager = true;
+                    Pager = false; // One page only: reading it again would never end
                 }
                 else
                 {
@@ -1688,7 +1696,14 @@ namespace SongLister
                 }
 
                 i1 = LinksData.IndexOf(Find01);
-                LinksData = LinksData.Substring(i1 + Find01.Length + 11, LinksData.Length - i1 - Find01.Length - 11);
+                if (i1 >= 0)
+                {
+                    LinksData = LinksData.Substring(i1 + Find01.Length + 11, LinksData.Length - i1 - Find01.Length - 11);
+                }
+                else
+                {
+                    LinksData = "";
+                }
 
                 i2 = LinksData.IndexOf(Find01);
                 if (i2 >= 0)
@@ -1779,8 +1794,10 @@ namespace SongLister
             }
             catch (Exception ex)
             {
+                WebDataFailed = true;
                 MessageBox.Show(ex.Message);
             }
+            wcMyWeb.Dispose();
             return ReturnStr;
         }
 
@@ -2225,7 +2242,7 @@ namespace SongLister
                         AryStrLoad[i] = AryStrLoad[i].Substring(pos + 1, AryStrLoad[i].Length - pos - 1);
 
                         pos = AryStrLoad[i].IndexOf(",");
-                        AryBackup[i - 1, 7] = AryStrLoad[i].Substring(0, pos);
+                        AryBackup[i - 1, 7] = AryStrLoad[i].Substring(0, pos).Replace("ZZZZZ", ",");
                         AryStrLoad[i] = AryStrLoad[i].Substring(pos + 1, AryStrLoad[i].Length - pos - 1);
 
                         pos = AryStrLoad[i].IndexOf(",");

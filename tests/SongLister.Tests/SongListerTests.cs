@@ -46,14 +46,19 @@ namespace SongListerTests
             string DataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestSite.txt");
             File.WriteAllLines(DataFile, Items.Select(i => i[0] + "|" + i[2] + "|" + i[3] + "|" + i[4] + "|" + Posted(i).ToString("yyyy-MM-dd HH:mm") + "|" + i[6]));
 
+            int Port = FreePort();
+            Site = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LaughLoveSing.exe") + "\" " + Port + " \"" + DataFile + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            Site.StandardOutput.ReadLine();
+            Environment.SetEnvironmentVariable("SONGLISTER_SITE", "http://127.0.0.1:" + Port);
+        }
+
+        public static int FreePort()
+        {
             TcpListener Free = new TcpListener(IPAddress.Loopback, 0);
             Free.Start();
             int Port = ((IPEndPoint)Free.LocalEndpoint).Port;
             Free.Stop();
-
-            Site = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LaughLoveSing.exe") + "\" " + Port + " \"" + DataFile + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            Site.StandardOutput.ReadLine();
-            Environment.SetEnvironmentVariable("SONGLISTER_SITE", "http://127.0.0.1:" + Port);
+            return Port;
         }
 
         public DateTime Posted(string[] Item)
@@ -227,6 +232,27 @@ namespace SongListerTests
             Assert.Equal(SiteFixture.Items.Length, Form.ObjLstBkup.Count);
             Assert.Equal("Videos ( 7 )", Get<CheckBox>("ChkBoxVideos").Text);
             Assert.Equal(SiteFixture.Items.Length + 1, File.ReadAllLines(ListFile).Length);
+
+            // Empty pages, with no How-To container in them, give an empty list and no crash
+            string SiteSetting = Environment.GetEnvironmentVariable("SONGLISTER_SITE");
+            int Port = SiteFixture.FreePort();
+            HttpListener EmptySite = new HttpListener();
+            EmptySite.Prefixes.Add("http://127.0.0.1:" + Port + "/");
+            EmptySite.Start();
+            new Thread(() => { try { while (true) { EmptySite.GetContext().Response.Close(); } } catch (Exception) { } }) { IsBackground = true }.Start();
+            Environment.SetEnvironmentVariable("SONGLISTER_SITE", "http://127.0.0.1:" + Port);
+            try
+            {
+                UpdateList();
+                Assert.StartsWith("Time to find songs: ", Get<TextBox>("TxtBoxMsg").Text);
+                Assert.Empty(Form.ObjLstBkup);
+                Assert.Equal("How-To Videos ( 0 )", Get<CheckBox>("ChkBoxHowToVideos").Text);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SONGLISTER_SITE", SiteSetting);
+                EmptySite.Close();
+            }
         }
 
         [Fact]
