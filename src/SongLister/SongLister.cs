@@ -1339,7 +1339,7 @@ namespace SongLister
                 LinksData = GetWebData(SongPath);
                 if (LinksData.IndexOf("Next") >= 0)
                 {
-                    Pager = true;
+                    Pager = false; // One page only: reading it again would never end
                 }
                 else
                 {
