@@ -852,7 +852,6 @@ namespace SongLister
             string SongInfor = "";
             string LinksData = "";
             int i1 = -1;
-            int EndPt = -1;
             string TmpDate = "";
             string TmpMytDate = "";
             string TmpDatDate = "";
@@ -1030,7 +1029,6 @@ namespace SongLister
             string SongInfor = "";
             string LinksData = "";
             int i1 = -1;
-            int EndPt = -1;
             string TmpDate = "";
             string TmpMytDate = "";
             string TmpDatDate = "";
@@ -1181,7 +1179,7 @@ namespace SongLister
                 TmpAryOut[i, 2] = "";
                 TmpAryOut[i, 3] = TmpLstInt.Dequeue().ToString(); // Title
                 TmpAryOut[i, 4] = TmpLstTitle.Dequeue().ToString().Replace("\r\n", " "); // Note
-                TmpAryOut[i, 5] = TmpLstRef.Dequeue().ToString().Replace("amp;",""); ; // Sngr
+                TmpAryOut[i, 5] = TmpLstRef.Dequeue().ToString().Replace("amp;",""); // Sngr
                 TmpAryOut[i, 6] = TmpLstdate.Dequeue().ToString();
                 TmpAryOut[i, 7] = TmpLstSrt.Dequeue().ToString();
                 TmpAryOut[i, 8] = TmpAryOut[i, 1] + TmpAryOut[i, 3] + TmpAryOut[i, 4] + Convert.ToDateTime(TmpAryOut[i, 6]).Ticks.ToString();
@@ -1239,7 +1237,6 @@ namespace SongLister
 
                     i1 = SongInfor.IndexOf(Find03);
                     TmpLstSrt.Enqueue(Find01 + SongInfor.Substring(0, i1 - 1));
-                    string bkuplink = Find01 + SongInfor.Substring(0, i1 - 1);
 
                     i1 = SongInfor.IndexOf(Find04);
                     SongInfor = SongInfor.Substring(i1 + Find03.Length, SongInfor.Length - i1 - Find03.Length);
@@ -1247,7 +1244,6 @@ namespace SongLister
 
                     i1 = SongInfor.IndexOf(Find06);
                     TmpLstInt.Enqueue(SongInfor.Substring(0, i1));
-                    SongInfor.Substring(0, i1);
 
                     i1 = SongInfor.IndexOf(Find07);
                     SongInfor = SongInfor.Substring(i1, SongInfor.Length - i1);
@@ -1258,7 +1254,6 @@ namespace SongLister
                     i1 = SongInfor.IndexOf(Find06);
 
                     TmpLstTitle.Enqueue(SongInfor.Substring(0, i1));
-                    SongInfor.Substring(0, i1);
 
                     TmpLstBoolIn.Enqueue("FALSE");
                     TmpLstRef.Enqueue("N/A");
@@ -1291,7 +1286,7 @@ namespace SongLister
                 TmpAryOut[i, 2] = "";
                 TmpAryOut[i, 3] = TmpLstInt.Dequeue().ToString(); // Title
                 TmpAryOut[i, 4] = TmpLstRef.Dequeue().ToString().Replace("\r\n", " "); // Note
-                TmpAryOut[i, 5] = TmpLstTitle.Dequeue().ToString().Replace("amp;",""); ; // Sngr
+                TmpAryOut[i, 5] = TmpLstTitle.Dequeue().ToString().Replace("amp;",""); // Sngr
                 TmpAryOut[i, 6] = TmpLstdate.Dequeue().ToString();
                 TmpAryOut[i, 7] = TmpLstSrt.Dequeue().ToString();
                 TmpAryOut[i, 8] = TmpAryOut[i, 1] + TmpAryOut[i, 3] + TmpAryOut[i, 4];
@@ -1316,7 +1311,6 @@ namespace SongLister
             string SongInfor = "";
             string LinksData = "";
             int i1 = -1;
-            int EndPt = -1;
             string TmpDate = "";
             string TmpMytDate = "";
             string TmpDatDate = "";
@@ -1465,7 +1459,7 @@ namespace SongLister
                 TmpAryOut[i, 2] = "";
                 TmpAryOut[i, 3] = TmpLstInt.Dequeue().ToString(); // Title
                 TmpAryOut[i, 4] = TmpLstTitle.Dequeue().ToString(); // Note
-                TmpAryOut[i, 5] = TmpLstRef.Dequeue().ToString().Replace("amp;",""); ; // Sngr
+                TmpAryOut[i, 5] = TmpLstRef.Dequeue().ToString().Replace("amp;",""); // Sngr
                 TmpAryOut[i, 6] = TmpLstdate.Dequeue().ToString();
                 TmpAryOut[i, 7] = TmpLstSrt.Dequeue().ToString();
                 TmpAryOut[i, 8] = TmpAryOut[i, 1] + TmpAryOut[i, 3] + TmpAryOut[i, 4] + Convert.ToDateTime(TmpAryOut[i, 6]).Ticks.ToString();
@@ -1490,7 +1484,6 @@ namespace SongLister
             string SongInfor = "";
             string LinksData = "";
             int i1 = -1;
-            int EndPt = -1;
             string TmpDate = "";
             string TmpMytDate = "";
             string TmpDatDate = "";
@@ -1647,7 +1640,7 @@ namespace SongLister
                 TmpAryOut[i, 2] = "";
                 TmpAryOut[i, 3] = TmpLstInt.Dequeue().ToString(); // Title
                 TmpAryOut[i, 4] = TmpLstTitle.Dequeue().ToString().Replace("\r\n", " "); // Note
-                TmpAryOut[i, 5] = TmpLstRef.Dequeue().ToString().Replace("amp;",""); ; // Sngr
+                TmpAryOut[i, 5] = TmpLstRef.Dequeue().ToString().Replace("amp;",""); // Sngr
                 TmpAryOut[i, 6] = TmpLstdate.Dequeue().ToString();
                 TmpAryOut[i, 7] = TmpLstSrt.Dequeue().ToString();
                 TmpAryOut[i, 8] = TmpAryOut[i, 1] + TmpAryOut[i, 3] + TmpAryOut[i, 4] + Convert.ToDateTime(TmpAryOut[i, 6]).Ticks.ToString();
