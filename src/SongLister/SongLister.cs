@@ -327,8 +327,7 @@ namespace SongLister
         private void AdjustScrn(string ListType)
         {
             // ListType = Load, Timer1, or Blank
-            string[] ScrnDimensions = new string[2];
-            ScrnDimensions = GetScrnDimensions();
+            string[] ScrnDimensions = GetScrnDimensions();
 
             MonitorUsed = ScrnDimensions[0];
 
@@ -574,7 +573,7 @@ namespace SongLister
                     int i1 = TestStr.LastIndexOf("=") + 1;     // +1 to get the next char 
                     TestStr = TestStr.Substring(i1, TestStr.Length - i1 - 1);
 
-                    if (s.Primary.ToString().IndexOf("True") >= 0)
+                    if (s.Primary)
                     {
                         PrimaryScrnHt = Convert.ToInt32(TestStr);
                     }
@@ -2023,7 +2022,6 @@ namespace SongLister
         private void SaveSettings()
         {
             string[] AryPath = ConfirmPath("Settings");
-            string PathWOFilename = AryPath[0];
             string PathWFilename = AryPath[1];
 
             string[] AryStr = new string[13];
@@ -2066,7 +2064,6 @@ namespace SongLister
         private void ReadSettings()
         {
             string[] AryPath = ConfirmPath("Settings");
-            string PathWOFilename = AryPath[0];
             string PathWFilename = AryPath[1];
 
             if (File.Exists(PathWFilename))
@@ -2131,7 +2128,6 @@ namespace SongLister
             */
 
             string[] AryPath = ConfirmPath("List");
-            string PathWOFilename = AryPath[0];
             string PathWFilename = AryPath[1];
 
             int DocCnt = ObjLstBkup.Count + 1;
@@ -2194,7 +2190,6 @@ namespace SongLister
             bkupselection, bkupgroup, bkupcopy, bkuptitle, bkupnote, bkupsinger, date, bkuplink and bkupsort
             */
             string[] AryPath = ConfirmPath("List");
-            string PathWOFilename = AryPath[0];
             string PathWFilename = AryPath[1];
 
             if (File.Exists(PathWFilename))
@@ -2540,8 +2535,7 @@ namespace SongLister
                         TxtBoxMsg.Refresh();
                         break;
                     case "TITLE":
-                        System.Diagnostics.ProcessStartInfo sInfo = new System.Diagnostics.ProcessStartInfo("");
-                        sInfo = new System.Diagnostics.ProcessStartInfo(ObjLstSong[RowIn].SongLink.ToString());
+                        System.Diagnostics.ProcessStartInfo sInfo = new System.Diagnostics.ProcessStartInfo(ObjLstSong[RowIn].SongLink.ToString());
 
                         if (IsWebLink(ObjLstSong[RowIn].SongLink.ToString()))
                         {
@@ -2629,8 +2623,7 @@ namespace SongLister
                         TxtBoxMsg.Refresh();
                         break;
                     case "TITLE":
-                        System.Diagnostics.ProcessStartInfo sInfo = new System.Diagnostics.ProcessStartInfo("");
-                        sInfo = new System.Diagnostics.ProcessStartInfo(ObjLstSinger[RowIn].SingerLink.ToString());
+                        System.Diagnostics.ProcessStartInfo sInfo = new System.Diagnostics.ProcessStartInfo(ObjLstSinger[RowIn].SingerLink.ToString());
 
                         if (IsWebLink(ObjLstSinger[RowIn].SingerLink.ToString()))
                         {
